@@ -5,7 +5,7 @@ using UnityEngine;
 
 public class Program
 {
-    PauseMenuC menu = new PauseMenuC();
+    PauseMenuC menu = new();
 
     public Program()
     {

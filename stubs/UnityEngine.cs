@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine, which is not rebuilt: only the members that PauseMenuC and the
-// host in example/ use. No scenes, browser, saved settings or renderer: those print what they do.
+// Stand-in for the Unity engine (not rebuilt): only what PauseMenuC and the host use.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,7 +19,7 @@ namespace UnityEngine
     public class MonoBehaviour : Object
     {
         // Waiting routines and when they are due; -1 is the end of the frame.
-        static List<(IEnumerator routine, float due)> waiting = new List<(IEnumerator, float)>();
+        static List<(IEnumerator routine, float due)> waiting = new();
 
         public void StartCoroutine(IEnumerator routine) => Step(routine);
 
@@ -75,12 +74,12 @@ namespace UnityEngine
 
     public class GUISkin
     {
-        public GUIStyle button = new GUIStyle();
+        public GUIStyle button = new();
     }
 
     public static class GUI
     {
-        public static GUISkin skin = new GUISkin();
+        public static GUISkin skin = new();
         public static (float x, float y)? click; // this frame's, until a button uses it
 
         public static bool Button(Rect r, string text, GUIStyle style)
