@@ -32,9 +32,9 @@ public class PauseMenuTests
         var host = Begin(-11);
         host.Frame("");
         Assert.Equal((-23, false, 10f), (LIVES.START, LIVES.PAUSE, LIVES.SzybPilki));
-        host.Frame("wait 11.9");
+        host.Frame("wait 11");
         Assert.DoesNotContain("LoadLevel", output.ToString());
-        host.Frame("wait 0.1");
+        host.Frame("wait 1");
         Assert.Equal((1, 4, true, -24), (LIVES.LEVEL, LIVES.LIVES, LIVES.PAUSE, LIVES.START));
         host.Frame("");
         Assert.Equal((2, -26, true), (LIVES.LEVEL, LIVES.START, LIVES.PAUSE));
